@@ -1,4 +1,4 @@
-// The host: two levels, clicks and the screen.
+// The host.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -23,5 +23,6 @@ void Load (int level) {
 	}
 	var score = new TextMesh ();
 	new GameObject (Camera.main = new Camera (), new ExplosionScript { explosion = explosion }, new GUImain { pooop = score }, score);
+	new GameObject (new Collider { radius = 1 }, new Destroyer ()).transform.position = new Vector3 (0, -2, 0);
 	new GameObject (new Spawner { obj = new[] { body } }).transform.position = 2 * Vector3.UnitY;
 }

@@ -41,12 +41,9 @@ public static class GUI {
 
 public class Object {
 	public static implicit operator bool (Object exists) => exists != null;
-	public static void Destroy (GameObject obj, float t = 0) => After (t, () => scene.Remove (obj));
-	public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation) {
-		var clone = new GameObject (original.components.Skip (1).Select (component => (Component) component.MemberwiseClone ()));
-		clone.transform.position = position;
-		return clone;
-	}
+	public static void Destroy (GameObject obj, float t = 0) => After (t, () => scene.RemoveAll (gameObject => gameObject == obj || gameObject.transform.parent == obj.transform));
+	public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation) =>
+		new (original.components.Skip (1).Select (component => (Component) component.MemberwiseClone ())) { transform = { position = position } };
 }
 
 public class GameObject : Object {
@@ -66,7 +63,7 @@ public class Component : Object {
 	public void Message (string name, params object[] arguments) => GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (this, arguments);
 }
 public class Transform : Component { public Vector3 position; public Transform parent; }
-public class Collider : Component { public float radius = 0.5f; }
+public class Collider : Component { public float radius = 0.5f; public Collider[] meeting = { }; }
 
 public class Rigidbody : Component {
 	public Vector3 velocity;
@@ -99,7 +96,12 @@ public static class Engine {
 	public static void Step (float deltaTime) {
 		Time.time += Time.deltaTime = deltaTime;
 		var scripts = All<MonoBehaviour> ().ToList ();
-		foreach (var body in All<Rigidbody> ()) body.transform.position += body.velocity * deltaTime;
+		foreach (var body in All<Rigidbody> ()) body.transform.position += (body.velocity -= 9.8f * deltaTime * Vector3.UnitY) * deltaTime;
+		foreach (var collider in All<Collider> ()) {
+			var meeting = Physics.OverlapSphere (collider.transform.position, collider.radius);
+			foreach (var other in meeting.Except (collider.meeting.Append (collider))) collider.gameObject.components.ForEach (component => component.Message ("OnTriggerEnter", other));
+			collider.meeting = meeting;
+		}
 		foreach (var script in scripts) {
 			if (started.Add (script)) script.Message ("Start");
 			script.Message ("Update");
