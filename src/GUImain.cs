@@ -11,7 +11,7 @@ public class GUImain : MonoBehaviour {
 	public Texture2D offSound;
 	
 	private Texture2D soundIcon;
-	private bool onoff = true;
+	private bool soundOn = true;
 	
 	public float scoreMin = 0.1f;
 	public float scoreMax = 7;
@@ -38,8 +38,8 @@ public class GUImain : MonoBehaviour {
 		
 		if (GUI.Button (new Rect (Screen.width - 45, 5, 40, 40) , soundIcon , customSkin)){
 			// Pausing the listener silences all audio.
-			onoff = !onoff;
-			if (onoff == false){
+			soundOn = !soundOn;
+			if (soundOn == false){
 				AudioListener.pause = true;
 				soundIcon = offSound;
 			}
