@@ -18,7 +18,7 @@ void Load (int level) {
 	var body = new GameObject (new Collider (), new Rigidbody ());
 	Engine.scene.Clear ();
 	if (level == 0) {
-		new GameObject (new OPNEINBUTTON { sausageStart = new Texture2D { width = 256, height = 64 } });
+		new GameObject (new StartButton { sausageStart = new Texture2D { width = 256, height = 64 } });
 		return;
 	}
 	var score = new TextMesh ();

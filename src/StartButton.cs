@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class OPNEINBUTTON : MonoBehaviour {
+public class StartButton : MonoBehaviour {
 	
 	public Texture sausageStart;
 	public GUIStyle customSkin;
